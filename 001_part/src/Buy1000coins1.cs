@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public class Buy1000coins1 : MonoBehaviour {
+	public static int newcoins;
+	public static int coinssaved1;
+	public static int coinstotal1;
+
+	void Start () {
+
+		newcoins = 1000;
+		
+		coinssaved1 = PlayerPrefs.GetInt ("Coins");
+		coinstotal1 = newcoins + coinssaved1;
+		PlayerPrefs.SetInt ("Coins", coinstotal1);
+
+		Debug.Log("1000 coins bought");
+		
+		PlayerPrefs.SetInt ("CoinsBought", 1);
+		
+	}
+	
+	void Update () {
+		
+		
+	}
+}

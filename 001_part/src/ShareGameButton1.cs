@@ -1,0 +1,25 @@
+using UnityEngine;
+using System.Collections;
+
+public class ShareGameButton1 : MonoBehaviour {
+	
+	public AudioClip buttonsound1;
+	public GameObject buttonpressed1;
+	
+	void Start () {
+		
+	}
+	
+	void Update () {
+
+	}
+	
+	IEnumerator OnMouseDown () {
+		if (Input.GetKey (KeyCode.Mouse0)) {
+			this.buttonpressed1.active = true;
+			AudioSource.PlayClipAtPoint (buttonsound1, new Vector3 (0, 0, 0));
+			yield return new WaitForSeconds(0.5f);
+			this.buttonpressed1.active = false;
+		}
+	}
+}
