@@ -1,6 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
-using UnityEngine.Purchasing;
 
 /// <summary>
 /// Achievement and leaderboard identifiers. The scripts pass the same strings as literals, so any
