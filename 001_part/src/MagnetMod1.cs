@@ -17,6 +17,10 @@ public class MagnetMod1 : MonoBehaviour {
 	}
 	
 	void Update () {
-	
+		if (this.magnetpower == 1) {
+			float distance = Vector3.Distance (transform.position, rocket1.transform.position);
+			if (distance < magnetRange && distance > minDistance)
+				transform.position = Vector3.MoveTowards (transform.position, rocket1.transform.position, 10f * Time.deltaTime);
+		}
 	}
 }

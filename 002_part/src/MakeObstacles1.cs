@@ -72,7 +72,7 @@ public class MakeObstacles1 : MonoBehaviour {
 				// The spawn clock keeps counting during the head start, so the first pattern
 				// appears as soon as the head start ends.
 				if (headstartcount1 > headstartdistance1) {
-					obstaclecount = Random.Range (0, 19);
+					obstaclecount = Random.Range (0, 20);
 
 					if (obstaclecount == 0) {
 						x = player1.transform.position.x;

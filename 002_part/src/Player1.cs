@@ -287,6 +287,17 @@ public class Player1 : MonoBehaviour {
 			GetComponent<Rigidbody2D>().AddForce (jumpForce0);
 		}
         
+		// A button press holds the ship for ten frames, then the run goes on.
+		if (PlayerPrefs.GetInt ("Buttonpressed") == 1) {
+			GetComponent<Rigidbody2D> ().velocity = Vector2.zero;
+			GetComponent<Rigidbody2D> ().AddForce (jumpForce0);
+			buttonpressedtimer1 = buttonpressedtimer1 + 1;
+			if (buttonpressedtimer1 > 9) {
+				PlayerPrefs.SetInt ("Buttonpressed", 0);
+				buttonpressedtimer1 = 0;
+			}
+		}
+
 		// Run logic works only while the game is unpaused and Buttonpressed is 0.
 		if (PlayerPrefs.GetInt ("GamePaused") == 0 && PlayerPrefs.GetInt ("Buttonpressed") == 0) {
 			if (headstartactive1 == false) {
@@ -300,11 +311,11 @@ public class Player1 : MonoBehaviour {
 					if (score > 10 && score < 500) {
 						GetComponent<Rigidbody2D> ().velocity = Vector2.zero;
 						GetComponent<Rigidbody2D> ().AddForce (jumpForce1);
-						Social.ReportProgress ("YOUR_ACHIEVEMENT_TRAVEL_500_ID", 100.0, (bool success) => { });
 					}
 					if (score > 500 && score < 1000) {
 						GetComponent<Rigidbody2D> ().velocity = Vector2.zero;
 						GetComponent<Rigidbody2D> ().AddForce (jumpForce1);
+						Social.ReportProgress ("YOUR_ACHIEVEMENT_TRAVEL_500_ID", 100.0, (bool success) => { });
 					}
 					if (score > 1000 && score < 2000) {
 						GetComponent<Rigidbody2D> ().velocity = Vector2.zero;
@@ -355,15 +366,6 @@ public class Player1 : MonoBehaviour {
 						GetComponent<Rigidbody2D> ().AddForce (jumpForce10);
 						Social.ReportProgress ("YOUR_ACHIEVEMENT_TRAVEL_10000_ID", 100.0, (bool success) => { });
 					}
-				}
-			}
-			if (PlayerPrefs.GetInt ("Buttonpressed") == 1) {
-				GetComponent<Rigidbody2D> ().velocity = Vector2.zero;
-				GetComponent<Rigidbody2D> ().AddForce (jumpForce0);
-				buttonpressedtimer1 = buttonpressedtimer1 + 1;
-				if (buttonpressedtimer1 > 9) {
-					PlayerPrefs.SetInt ("Buttonpressed", 0);
-					buttonpressedtimer1 = 0;
 				}
 			}
 			// Keeps the ship's height within -4 to 4.

@@ -19,6 +19,9 @@ public class Score1 : MonoBehaviour
     // Use this for initialization
     void Start()
     {
+        // The run's coins are banked once.
+        PlayerPrefs.SetInt("Coins", PlayerPrefs.GetInt("Coins") + PlayerPrefs.GetInt("NewCoins"));
+        PlayerPrefs.SetInt("NewCoins", 0);
         // Total distance is added before the doubler, so it counts the undoubled metres.
         totaldistance1 = PlayerPrefs.GetInt("totaldistance");
         scoredisplay1 = PlayerPrefs.GetInt("Score");

@@ -66,6 +66,4 @@ public class MenuTests : Play {
 		Assert.Equal(next, Application.loadedLevel);
 		Assert.Equal(lastscreen, Pref("Lastscreen"));
 	}
-
-	int Count(string line) { return Printed.ToString().Split('\n').Count(l => l.Trim() == line); }
 }

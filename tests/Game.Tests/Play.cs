@@ -21,6 +21,14 @@ public abstract class Play {
 	protected static void Run(params string[] commands) { foreach (var command in commands) Levels.Run(command); }
 	protected static GameObject Object(string name) { return Engine.Objects.Last(o => o.name == name); }
 	protected static string Text(string name) { return Object(name).GetComponent<TextMesh>()?.text ?? Object(name).GetComponent<GUIText>().text; }
+	protected static GameObject Rocket { get { return Object("rocket1"); } }
 	protected static int Pref(string key) { return PlayerPrefs.GetInt(key); }
 	protected static void Set(string key, int value) { PlayerPrefs.SetInt(key, value); }
+
+	// A copy of a run's pattern template, placed ahead of the rocket.
+	protected static GameObject Spawn(string template, float ahead) {
+		return (GameObject)UnityEngine.Object.Instantiate(Object(template), Rocket.transform.position + new Vector3(ahead, 0, 0), Quaternion.identity);
+	}
+
+	protected int Count(string line) { return Printed.ToString().Split('\n').Count(l => l.Trim() == line); }
 }
