@@ -86,6 +86,11 @@ public class PowerUps1 : UnityEngine.MonoBehaviour {
         this.bombcost1.text = "100";
         this.shrinkcost1.text = "300";
         this.scoremultipliercost1.text = "500";
+        // Only the selected power-up shows.
+        this.powerup0.active = (this.powerupnumber == 0);
+        this.powerup1.active = (this.powerupnumber == 1);
+        this.powerup2.active = (this.powerupnumber == 2);
+        this.powerup3.active = (this.powerupnumber == 3);
         // The fixed checks against 5 run first and the capacity checks after, so when both apply
         // the capacity comparison decides which bomb button shows.
         if ((UnityEngine.PlayerPrefs.GetInt("Bombgot") < 5)) {
@@ -122,8 +127,11 @@ public class PowerUps1 : UnityEngine.MonoBehaviour {
             this.scoremultiplierbutton1.active = false;
             this.scoremultiplierbutton2.active = true;
         }
-        // Only selections 1 to 3 set a price; at 0, or while a tier upgrade has put 20 to 53 in
-        // the key, "Powerupcost" keeps its last value.
+        // Selections 0 to 3 set a price; while a tier upgrade has put 20 to 53 in the key,
+        // "Powerupcost" keeps its last value.
+        if ((this.powerupnumber == 0)) {
+            this.Scoremultiplier();
+        }
         if ((this.powerupnumber == 1)) {
             this.Shield();
         }
@@ -133,6 +141,10 @@ public class PowerUps1 : UnityEngine.MonoBehaviour {
         if ((this.powerupnumber == 3)) {
             this.Shrink();
         }
+    }
+    
+    public virtual void Scoremultiplier() {
+        UnityEngine.PlayerPrefs.SetInt("Powerupcost", 500);
     }
     
     public virtual void Shield() {

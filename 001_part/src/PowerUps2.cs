@@ -83,7 +83,10 @@ public class PowerUps2 : UnityEngine.MonoBehaviour {
             this.scoremultiplierbutton1.active = false;
             this.scoremultiplierbutton2.active = true;
         }
-        // Values outside 1 to 3 leave "Powerupcost" at whatever was last stored.
+        // Values outside 0 to 3 leave "Powerupcost" at whatever was last stored.
+        if ((this.powerupnumber == 0)) {
+            this.Scoremultiplier();
+        }
         if ((this.powerupnumber == 1)) {
             this.Shield();
         }
@@ -93,6 +96,10 @@ public class PowerUps2 : UnityEngine.MonoBehaviour {
         if ((this.powerupnumber == 3)) {
             this.Shrink();
         }
+    }
+    
+    public virtual void Scoremultiplier() {
+        UnityEngine.PlayerPrefs.SetInt("Powerupcost", 500);
     }
     
     public virtual void Shield() {

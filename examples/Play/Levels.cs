@@ -16,7 +16,7 @@ public static class Levels {
 		[5] = "SoundButton1 BackButton1 RestorePurchasesButton1 MainMenu1",
 		[6] = "PowerUps1 hologram PowerUpsL1 PowerUpsR1 PowerUpsPanel1 ShipModsPanel1 magnetupgradebutton1:MagnetPowerPurchase "
 			+ "headstartupgradebutton1:HeadstartPurchase shieldhitcapacityupgradebutton1:ShieldStrengthPurchase "
-			+ "bombcapacityupgradebutton1:BombCapacityPurchase CloseButton1 BuyCoins1 BackButton1 Coins1",
+			+ "bombcapacityupgradebutton1:BombCapacityPurchase CloseButton1 ConfirmButton1 BuyCoins1 BackButton1 Coins1",
 		[7] = "!Buy500coins1 !Buy1000coins1 !Buy10000coins1 !Buy50000coins1 UnlockAchievements1 BackButton1 Coins1",
 	};
 
