@@ -66,4 +66,82 @@ public class MenuTests : Play {
 		Assert.Equal(next, Application.loadedLevel);
 		Assert.Equal(lastscreen, Pref("Lastscreen"));
 	}
+
+	[Fact]
+	public void SoundButtonFlipsTheSoundItsIconsAndTheVolumeAndTheHighlightGoesOff() {
+		Load(5);
+		Run("frames 1", "click SoundButton1");
+		Assert.Equal(1, Pref("Sound"));
+		Assert.Equal(0, AudioListener.volume);
+		Assert.True(Object("soundoff1").activeSelf && Object("buttonpressed1").activeSelf);
+		Assert.False(Object("soundon1").activeSelf);
+		Run("frames 30");
+		Assert.False(Object("buttonpressed1").activeSelf);
+		Run("click SoundButton1");
+		Assert.Equal(0, Pref("Sound"));
+		Assert.Equal(1, AudioListener.volume);
+		Assert.True(Object("soundon1").activeSelf);
+	}
+
+	[Fact]
+	public void CoinsShowTheSavedCoinsEveryFrame() {
+		Load(7);
+		Run("frames 1");
+		Assert.Equal("0", Text("cointext1"));
+		Set("Coins", 1234);
+		Run("frames 1");
+		Assert.Equal("1234", Text("cointext1"));
+	}
+
+	[Theory]
+	[InlineData("Buy500coins1", 500)]
+	[InlineData("Buy1000coins1", 1000)]
+	[InlineData("Buy10000coins1", 10000)]
+	[InlineData("Buy50000coins1", 50000)]
+	public void APaidPackAddsItsCoinsAndReportsTheMillionaireAchievement(string pack, int coins) {
+		Set("Coins", 10);
+		Load(7);
+		Run("frames 5");
+		Assert.Equal(10, Pref("Coins"));
+		Object(pack).SetActive(true);
+		Run("frames 2");
+		Assert.Equal(10 + coins, Pref("Coins"));
+		Assert.Equal(1, Pref("CoinsBought"));
+		Assert.Contains("achievement YOUR_ACHIEVEMENT_MILLIONAIRE_ID 100%", Printed.ToString());
+	}
+
+	[Fact]
+	public void SocialButtonsOpenTheAchievementsAndTheStorePageAndFlashTheirHighlight() {
+		Load(2);
+		Run("frames 1", "click Achievements1", "click ShareGameButton1");
+		Assert.Equal(1, Count("achievements view"));
+		Assert.True(Object("buttonpressed1").activeSelf);
+		Run("frames 30");
+		Assert.False(Object("buttonpressed1").activeSelf);
+		Run("click RateGameButton1", "frames 30");
+		Assert.Contains("open https://", Printed.ToString());
+	}
+
+	[Fact]
+	public void RotatorsSpinAndTheTitleAnimatorRunsAtTheEndOfEach240Frames() {
+		Load(0);
+		Run("frames 201");
+		var animator = Object("anim1").GetComponent<Animator>();
+		Assert.False(animator.enabled);
+		Run("frames 1");
+		Assert.True(animator.enabled);
+		Run("frames 39");
+		Assert.True(animator.enabled);
+		Run("frames 1");
+		Assert.False(animator.enabled);
+		Assert.NotEqual(0, Object("SlowRotate2").transform.rotation.y);
+		Assert.NotEqual(0, Object("SlowRotate3").transform.rotation.z);
+		Load(4);
+		Run("frames 2");
+		Assert.NotEqual(0, Object("SlowRotate1").transform.rotation.z);
+		Load(3);
+		var asteroid = Spawn("asteroids", 5);
+		Run("frames 2");
+		Assert.NotEqual(0, asteroid.transform.rotation.z);
+	}
 }

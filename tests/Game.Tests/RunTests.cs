@@ -82,4 +82,92 @@ public class RunTests : Play {
 			Assert.Equal(farAt, far.position);
 		}
 	}
+
+	[Fact]
+	public void TheRunCountsDownThenCountsMetresClimbsOnATapStaysInHeightAndTheCameraFollows() {
+		Load(3);
+		Run("frames 42");
+		Assert.Equal("0m", Text("scoretext1"));
+		Run("frames 60");
+		Assert.Equal("60m", Text("scoretext1"));
+		Assert.Contains(Engine.Objects, o => o.activeSelf && o.tag != "Untagged" && o.transform.position.x > Rocket.transform.position.x + 15);
+		var height = Rocket.transform.position.y;
+		Run("tap", "frames 5");
+		Assert.True(Rocket.transform.position.y > height);
+		Run("frames 300");
+		Assert.Equal(-4, Rocket.transform.position.y);
+		Assert.Equal(Rocket.transform.position.x + 4, Object("Main Camera").transform.position.x);
+	}
+
+	[Fact]
+	public void ObstaclesScrollLeftByGameSpeedAndWrapPastMinusTen() {
+		Load(3);
+		Run("frames 1");
+		Set("GameSpeed", 14);
+		var asteroid = Spawn("asteroids", 0).transform;
+		asteroid.position = new Vector3(-9.9f, 1, -14);
+		Run("frames 2");
+		Assert.Equal(-17, asteroid.GetComponent<Rigidbody2D>().velocity.x);
+		Assert.Equal(new Vector3(40, 1, -14), asteroid.position);
+	}
+
+	[Fact]
+	public void StoredPowerUpsAreUsedAtTheStartOfARun() {
+		Set("Shieldgot", 1);
+		Set("Shrinkgot", 1);
+		Set("Bombgot", 3);
+		Load(3);
+		Run("frames 5");
+		Assert.True(Object("shieldblue").activeSelf && Object("booster2").activeSelf && Object("bomb1").activeSelf);
+		Assert.False(Object("booster1").activeSelf || Object("shieldgot1").activeSelf);
+		Assert.Equal(0.82f, Object("rocket2").transform.localScale.x);
+		Assert.Equal(1, Pref("Shrinkactive"));
+		Assert.Equal("x3", Text("bombsamount1"));
+		Assert.True(Object("ShieldFade1").GetComponent<Renderer>().material.color.a < 1);
+		Run("frames 95");
+		Assert.Equal(0, Object("ShieldFade1").GetComponent<Renderer>().material.color.a);
+		Set("Shieldgot", 1);
+		Run("frames 1");
+		Assert.True(Object("shieldgot1").activeSelf);
+	}
+
+	[Theory]
+	[InlineData(0, 1)]
+	[InlineData(1, 2)]
+	[InlineData(4, 4)]
+	public void AShieldTakesHitsOf130FromItsStrengthThenTheNextHitWrecks(int strength, int hits) {
+		Set("Shieldgot", 1);
+		Set("Shieldstrength", strength);
+		Load(3);
+		Run("frames 50");
+		for (int hit = 0; hit < hits; hit++) {
+			Assert.Equal(1, Pref("Shieldactive"));
+			Spawn("asteroids", 1);
+			Run("hit asteroids");
+		}
+		Assert.Equal(0, Pref("Shieldactive"));
+		Assert.False(Object("shieldblue").activeSelf);
+		Assert.True(Rocket.activeSelf && Object("shielddestroyed1").activeSelf);
+		Spawn("asteroids", 1);
+		Run("hit asteroids");
+		Assert.False(Rocket.activeSelf);
+	}
+
+	[Theory]
+	[InlineData(1, 2, 500)]
+	[InlineData(2, 3, 1000)]
+	[InlineData(3, 6, 2500)]
+	[InlineData(4, 11, 5000)]
+	public void AHeadStartCountsFasterHoldsObstaclesBackThenGravityComesOn(int power, int step, int distance) {
+		Set("Headstartpower", power);
+		Load(3);
+		Run("frames 242");
+		Assert.Equal(200 * step + "m", Text("scoretext1"));
+		Assert.Equal(0, Rocket.GetComponent<Rigidbody2D>().gravityScale);
+		Assert.DoesNotContain(Engine.Objects, o => o.activeSelf && o.tag != "Untagged");
+		Run("frames 300");
+		Assert.True(int.Parse(Text("scoretext1").TrimEnd('m')) > distance);
+		Assert.Equal(1, Rocket.GetComponent<Rigidbody2D>().gravityScale);
+		Assert.False(Object("headstartbooster1").activeSelf);
+	}
 }

@@ -71,4 +71,33 @@ public class ShopTests : Play {
 		Run("click " + button, "touch CloseButton1");
 		Assert.False(Object("purchaseinfo1").activeSelf);
 	}
+
+	[Theory]
+	[InlineData(2, 3, false)]
+	[InlineData(3, 3, true)]
+	[InlineData(5, 6, false)]
+	public void TheOwnedBombButtonShowsOnceBombgotReachesCapacity(int bombs, int capacity, bool owned) {
+		Set("Bombgot", bombs);
+		Set("Bombcapacity", capacity);
+		Load(6);
+		Run("frames 1");
+		Assert.Equal(owned, Object("bombbutton2").activeSelf);
+		Assert.Equal(!owned, Object("bombbutton1").activeSelf);
+	}
+
+	[Fact]
+	public void ThePanelsSwitchAndEachUpgradeShowsItsTier() {
+		Set("Magnetpower", 4);
+		Set("Headstartpower", 2);
+		Set("Shieldstrength", 1);
+		Set("Bombcapacity", 3);
+		Load(6);
+		Run("frames 1", "click ShipModsPanel1");
+		Assert.True(Object("shipmodspanel1").activeSelf && Object("magnetupgradebutton2").activeSelf);
+		Assert.False(Object("powerupspanel1").activeSelf || Object("magnetupgradebutton1").activeSelf);
+		Assert.False(Object("headstartprice2").activeSelf || Object("shieldhitcapacityprice1").activeSelf || Object("bombcapacityprice2").activeSelf);
+		Run("click PowerUpsPanel1");
+		Assert.True(Object("powerupspanel1").activeSelf);
+		Assert.False(Object("shipmodspanel1").activeSelf);
+	}
 }
