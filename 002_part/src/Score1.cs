@@ -62,9 +62,9 @@ public class Score1 : MonoBehaviour
 			score1.text = scorecounter1.ToString()+"m";
 
 		}
-		// Once the count overshoots, the exact score is shown. The text pops to 0.4 scale, then
+		// Once the count reaches the score, the exact score is shown. The text pops to 0.4 scale, then
 		// drops back to 0.2 after about eleven fixed steps.
-		if (scorecounter1 > scoredisplay1) {
+		if (scorecounter1 >= scoredisplay1) {
 			score1.text = scoredisplay1.ToString()+"m";
 			scorescale1 = scorescale1 + 1;
 		}

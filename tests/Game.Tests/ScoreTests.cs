@@ -30,7 +30,7 @@ public class ScoreTests : Play {
 	}
 
 	[Fact]
-	public void TheDoublerCountsOnceAndTheBestIsKeptOnlyWhenBeaten() {
+	public void TheDoublerCountsOnceTheBestIsKeptOnlyWhenBeatenAndTheCountStopsAtTheScore() {
 		Set("Score", 200);
 		Set("HiScore", 300);
 		Set("Scoremultipliergot", 1);
@@ -44,5 +44,9 @@ public class ScoreTests : Play {
 		Run("frames 1");
 		Assert.Equal(400, Pref("Score"));
 		Assert.Equal(1, Count("score 400 on YOUR_LEADERBOARD_ID"));
+		Set("Score", 44);
+		Load(4);
+		Run("frames 4");
+		Assert.Equal("44m", Text("score1"));
 	}
 }
