@@ -109,8 +109,10 @@ public static class Levels {
 		}
 		else if (words[0] == "tap")
 			Engine.Tap();
-		else if (target == null)
+		else if (target == null) {
 			Console.WriteLine("no active object " + (words.Length > 1 ? words[1] : "named") + "; commands: click, touch, hit NAME, tap, frames N, look");
+			return;
+		}
 		else if (words[0] == "click")
 			Engine.Click(target);
 		else if (words[0] == "touch")
