@@ -117,8 +117,8 @@ public static class Levels {
 			Engine.Click(target);
 		else if (words[0] == "touch")
 			Engine.TouchBegin(target);
-		else if (words[0] == "hit" && GameObject.Find("rocket1") != null)
-			Engine.Contact(GameObject.Find("rocket1"), target);
+		else if (words[0] == "hit" && GameObject.Find("rocket1") is GameObject rocket)
+			Engine.Contact(rocket, target);
 		Engine.Frame();
 	}
 
