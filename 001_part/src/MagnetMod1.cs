@@ -18,9 +18,10 @@ public class MagnetMod1 : MonoBehaviour {
 	
 	void Update () {
 		if (this.magnetpower == 1) {
-			float distance = Vector3.Distance (transform.position, rocket1.transform.position);
+			Vector3 target = new Vector3 (rocket1.transform.position.x, rocket1.transform.position.y, transform.position.z);
+			float distance = Vector3.Distance (transform.position, target);
 			if (distance < magnetRange && distance > minDistance)
-				transform.position = Vector3.MoveTowards (transform.position, rocket1.transform.position, 10f * Time.deltaTime);
+				transform.position = Vector3.MoveTowards (transform.position, target, 10f * Time.deltaTime);
 		}
 	}
 }

@@ -27,7 +27,7 @@ public abstract class Play {
 
 	// A copy of a run's pattern template, placed ahead of the rocket.
 	protected static GameObject Spawn(string template, float ahead) {
-		return (GameObject)UnityEngine.Object.Instantiate(Object(template), Rocket.transform.position + new Vector3(ahead, 0, 0), Quaternion.identity);
+		return (GameObject)UnityEngine.Object.Instantiate(Object(template), new Vector3(Rocket.transform.position.x + ahead, Rocket.transform.position.y, -14), Quaternion.identity);
 	}
 
 	protected int Count(string line) { return Printed.ToString().Split('\n').Count(l => l.Trim() == line); }
