@@ -47,10 +47,11 @@ public class PowerUpsL1 : UnityEngine.MonoBehaviour {
     }
     
     /// <summary>
-    /// Mouse path for the editor or desktop, with the same stepping as the touch path.
+    /// Mouse path for the editor or desktop, with the same stepping as the touch path; a touch also
+    /// arrives here as mouse 0, so it is left to the touch path.
     /// </summary>
     public virtual void OnMouseDown() {
-        if (UnityEngine.Input.GetKey("mouse 0")) {
+        if (UnityEngine.Input.GetKey("mouse 0") && UnityEngine.Input.touchCount == 0) {
             if ((UnityEngine.PlayerPrefs.GetInt("Powerupnumber") == 3)) {
                 UnityEngine.PlayerPrefs.SetInt("Powerupnumber", 2);
             }

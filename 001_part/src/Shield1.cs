@@ -22,7 +22,7 @@ public class Shield1 : MonoBehaviour
     public virtual void Update()
     {
         // Counted per frame: alpha falls 0.01 from 1, reaching 0 near frame 100, and the object
-        // hides after 200.
+        // hides after 200 at full alpha again.
         if (shieldtimer1 > 0)
         {
             shieldtimer1++;
@@ -38,6 +38,9 @@ public class Shield1 : MonoBehaviour
             if (shieldtimer1 > 200)
             {
                 shieldtimer1 = 0;
+                alpha = 1f;
+                _temp1.a = alpha;
+                ((Component)this).GetComponent<Renderer>().material.color = _temp1;
                 ((Component)this).gameObject.active = false;
             }
         }

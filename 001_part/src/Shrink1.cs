@@ -23,8 +23,8 @@ public class Shrink1 : MonoBehaviour
     
     public virtual void Update()
     {
-        // Per-frame fade of 0.01 alpha; after 140 frames the rocket returns to 1.4 scale and the
-        // boosters swap back.
+        // Per-frame fade of 0.01 alpha; after 140 frames the rocket returns to 1.4 scale, the
+        // boosters swap back and the button hides at full alpha again.
         if (shrinktimer1 > 0)
         {
             shrinktimer1++;
@@ -43,6 +43,9 @@ public class Shrink1 : MonoBehaviour
                 booster1.active = true;
                 booster2.active = false;
                 shrinktimer1 = 0;
+                alpha = 1f;
+                _temp1.a = alpha;
+                ((Component)this).GetComponent<Renderer>().material.color = _temp1;
                 ((Component)this).gameObject.active = false;
             }
         }

@@ -70,8 +70,10 @@ namespace UnityEngine {
 
 		public static void Tap() { mouseUp = true; }
 
+		// As on a device by default, the touch also acts as mouse 0 on the touched object.
 		public static void TouchBegin(GameObject target) {
 			touch = new Touch { phase = TouchPhase.Began, position = target.transform.position };
+			Click(target);
 		}
 
 		public static void Contact(GameObject self, GameObject other) {

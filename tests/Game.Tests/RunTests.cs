@@ -97,10 +97,12 @@ public class RunTests : Play {
 		Run("frames 300");
 		Assert.Equal(-4, Rocket.transform.position.y);
 		Assert.Equal(Rocket.transform.position.x + 4, Object("Main Camera").transform.position.x);
+		Run("frames " + (500 - int.Parse(Text("scoretext1").TrimEnd('m'))), "tap", "frames 5");
+		Assert.True(Rocket.transform.position.y > -4);
 	}
 
 	[Fact]
-	public void ObstaclesScrollLeftByGameSpeedAndWrapPastMinusTen() {
+	public void ObstaclesScrollLeftByGameSpeedAndWrapPastMinusTenAndEachSatelliteDriftsAtItsOwnSpeed() {
 		Load(3);
 		Run("frames 1");
 		Set("GameSpeed", 14);
@@ -109,6 +111,11 @@ public class RunTests : Play {
 		Run("frames 2");
 		Assert.Equal(-17, asteroid.GetComponent<Rigidbody2D>().velocity.x);
 		Assert.Equal(new Vector3(40, 1, -14), asteroid.position);
+		var satellites = new[] { Spawn("sattalite", 20), Spawn("sattalite", 22) };
+		Run("frames 1");
+		var speeds = satellites.Select(s => s.GetComponent<Rigidbody2D>().velocity.x).ToList();
+		Assert.NotEqual(speeds[0], speeds[1]);
+		Assert.All(speeds, speed => Assert.InRange(speed, -4.3f, 3.7f));
 	}
 
 	[Fact]

@@ -38,12 +38,16 @@ public class ShopTests : Play {
 	[Fact]
 	public void ArrowsStepTheSelectionByMouseAndTouchBetweenZeroAndThreeShowItAndStoreItsPrice() {
 		Load(6);
-		Run("frames 1", "touch PowerUpsR1", "click PowerUpsR1", "click PowerUpsR1");
+		Run("frames 1", "touch PowerUpsR1");
+		Assert.Equal(2, Pref("Powerupnumber"));
+		Run("click PowerUpsR1", "click PowerUpsR1");
 		Assert.Equal(3, Pref("Powerupnumber"));
 		Assert.Equal(300, Pref("Powerupcost"));
 		Assert.True(Object("powerup3").activeSelf);
 		Assert.False(Object("powerup1").activeSelf);
-		Run("touch PowerUpsL1", "click PowerUpsL1", "click PowerUpsL1", "touch PowerUpsL1");
+		Run("touch PowerUpsL1");
+		Assert.Equal(2, Pref("Powerupnumber"));
+		Run("click PowerUpsL1", "click PowerUpsL1", "touch PowerUpsL1");
 		Assert.Equal(0, Pref("Powerupnumber"));
 		Assert.Equal(500, Pref("Powerupcost"));
 		Assert.True(Object("powerup0").activeSelf);
