@@ -11,11 +11,10 @@ public class CloseButton1 : MonoBehaviour {
 
 		if (Input.touchCount == 1)
 		{
-			Touch touch = new Touch();
-			touch = Input.GetTouch(0);
+			Touch touch = Input.GetTouch(0);
 			if (touch.phase == TouchPhase.Began) {
 				Ray cast = Camera.main.ScreenPointToRay (Input.GetTouch(0).position);
-				RaycastHit hit = new RaycastHit();
+				RaycastHit hit;
 				if (GetComponent<Collider>().Raycast (cast, out hit, 100f))
 					this.coin1.gameObject.active = false;
 			}

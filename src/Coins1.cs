@@ -14,7 +14,7 @@ public class Coins1 : MonoBehaviour {
 		
 		// A missing "Coins" key reads as 0.
 		coinsdisplay1 = PlayerPrefs.GetInt("Coins");
-		cointext1.text = System.String.Empty+coinsdisplay1.ToString();
+		cointext1.text = coinsdisplay1.ToString();
 	}
 	
 	// Update is called once per frame
@@ -23,7 +23,7 @@ public class Coins1 : MonoBehaviour {
 		
 		// Reread every frame so coin changes made elsewhere show without any notification.
 		coinsdisplay1 = PlayerPrefs.GetInt("Coins");
-		cointext1.text = System.String.Empty+coinsdisplay1.ToString();
+		cointext1.text = coinsdisplay1.ToString();
 	}
 	
 	public virtual void Main()

@@ -18,11 +18,10 @@ public class PowerUpsL1 : UnityEngine.MonoBehaviour {
         // Only a single-finger touch counts, and only on the frame it begins, so one tap moves one
         // step.
         if ((UnityEngine.Input.touchCount == 1)) {
-            UnityEngine.Touch touch = new UnityEngine.Touch();
-            touch = UnityEngine.Input.GetTouch(0);
+            UnityEngine.Touch touch = UnityEngine.Input.GetTouch(0);
             if ((touch.phase == UnityEngine.TouchPhase.Began)) {
                 UnityEngine.Ray ray = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.GetTouch(0).position);
-                UnityEngine.RaycastHit hit = new UnityEngine.RaycastHit();
+                UnityEngine.RaycastHit hit;
                 // Raycasting against this object's own collider within 100 units makes only taps
                 // on this arrow count.
                 if (this.GetComponent<UnityEngine.Collider>().Raycast(ray, out hit, 100)) {

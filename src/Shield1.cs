@@ -16,7 +16,7 @@ public class Shield1 : MonoBehaviour
     {
         // Hidden from the start unless a shield is stored.
         if (PlayerPrefs.GetInt("Shieldgot") == 0)
-            ((Component)this).gameObject.SetActive(false);
+            gameObject.SetActive(false);
     }
     
     public virtual void Update()
@@ -26,22 +26,17 @@ public class Shield1 : MonoBehaviour
         if (shieldtimer1 > 0)
         {
             shieldtimer1++;
-            float _temp = alpha;
-            Color _temp1 = ((Component)this).GetComponent<Renderer>().material.color;
-            float _temp2;
-            _temp1.a =
-                _temp2 = _temp;
-            Color _temp3;
-            ((Component)this).GetComponent<Renderer>().material.color =
-                _temp3 = _temp1;
+            Color color = GetComponent<Renderer>().material.color;
+            color.a = alpha;
+            GetComponent<Renderer>().material.color = color;
             alpha -= 0.01f;
             if (shieldtimer1 > 200)
             {
                 shieldtimer1 = 0;
                 alpha = 1f;
-                _temp1.a = alpha;
-                ((Component)this).GetComponent<Renderer>().material.color = _temp1;
-                ((Component)this).gameObject.active = false;
+                color.a = alpha;
+                GetComponent<Renderer>().material.color = color;
+                gameObject.active = false;
             }
         }
     }

@@ -26,18 +26,16 @@ public class ShieldFade1 : UnityEngine.MonoBehaviour {
         // frames 11 to 19 raise it by 0.1.
         if ((this.fadecount2 < 100)) {
             if ((this.fadecount1 < 10)) {
-                float _alpha = this.alpha;
-                UnityEngine.Color tempColor = this.GetComponent<UnityEngine.Renderer>().material.color;
-                tempColor.a = _alpha;
-                this.GetComponent<UnityEngine.Renderer>().material.color = tempColor;
+                UnityEngine.Color color = this.GetComponent<UnityEngine.Renderer>().material.color;
+                color.a = this.alpha;
+                this.GetComponent<UnityEngine.Renderer>().material.color = color;
                 this.alpha = (this.alpha - 0.1F);
             }
             else {
                 if ((this.fadecount1 > 10)) {
-                    float _alpha1 = this.alpha;
-                    UnityEngine.Color tempColor1 = this.GetComponent<UnityEngine.Renderer>().material.color;
-                    tempColor1.a = _alpha1;
-                    this.GetComponent<UnityEngine.Renderer>().material.color = tempColor1;
+                    UnityEngine.Color color = this.GetComponent<UnityEngine.Renderer>().material.color;
+                    color.a = this.alpha;
+                    this.GetComponent<UnityEngine.Renderer>().material.color = color;
                     this.alpha = (this.alpha + 0.1F);
                 }
             }
@@ -54,10 +52,9 @@ public class ShieldFade1 : UnityEngine.MonoBehaviour {
         if ((this.fadecount2 == 100)) {
             // Setting alpha to 0 only hides the shield if its material's shader uses alpha.
             this.alpha = 0;
-            float _alpha2 = this.alpha;
-            UnityEngine.Color tempColor2 = this.GetComponent<UnityEngine.Renderer>().material.color;
-            tempColor2.a = _alpha2;
-            this.GetComponent<UnityEngine.Renderer>().material.color = tempColor2;
+            UnityEngine.Color color = this.GetComponent<UnityEngine.Renderer>().material.color;
+            color.a = this.alpha;
+            this.GetComponent<UnityEngine.Renderer>().material.color = color;
         }
     }
 }

@@ -18,7 +18,7 @@ public class Shrink1 : MonoBehaviour
     {
         // Hidden from the start unless a shrink is stored.
         if (PlayerPrefs.GetInt("Shrinkgot") == 0)
-            ((Component)this).gameObject.active = false;
+            gameObject.active = false;
     }
     
     public virtual void Update()
@@ -28,14 +28,9 @@ public class Shrink1 : MonoBehaviour
         if (shrinktimer1 > 0)
         {
             shrinktimer1++;
-            float _temp = alpha;
-            Color _temp1 = ((Component)this).GetComponent<Renderer>().material.color;
-            float _temp2;
-            _temp1.a =
-                _temp2 = _temp;
-            Color _temp3;
-            ((Component)this).GetComponent<Renderer>().material.color =
-                _temp3 = _temp1;
+            Color color = GetComponent<Renderer>().material.color;
+            color.a = alpha;
+            GetComponent<Renderer>().material.color = color;
             alpha -= 0.01f;
             if (shrinktimer1 > 140)
             {
@@ -44,9 +39,9 @@ public class Shrink1 : MonoBehaviour
                 booster2.active = false;
                 shrinktimer1 = 0;
                 alpha = 1f;
-                _temp1.a = alpha;
-                ((Component)this).GetComponent<Renderer>().material.color = _temp1;
-                ((Component)this).gameObject.active = false;
+                color.a = alpha;
+                GetComponent<Renderer>().material.color = color;
+                gameObject.active = false;
             }
         }
     }

@@ -18,9 +18,9 @@ public class TimedAnimation1 : MonoBehaviour
         // A 240-frame cycle: the animator runs for values 201 to 240, about 40 frames; at exactly
         // 200 it keeps its state.
         if (animation1 < 200)
-            ((Behaviour)anim1).enabled = false;
+            anim1.enabled = false;
         else if (animation1 > 200)
-            ((Behaviour)anim1).enabled = true;
+            anim1.enabled = true;
         
         if (animation1 == 240)
             animation1 = 0;
