@@ -1,8 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Achievement and leaderboard identifiers. The scripts pass the same strings as literals, so any
-/// value changed here must also be changed at those calls.
+/// Achievement and leaderboard identifiers that the scripts report to.
 /// </summary>
 public static class AsteroidDodge {
     public const string achievement_travel_500_metres = "YOUR_ACHIEVEMENT_TRAVEL_500_ID";

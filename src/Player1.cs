@@ -315,32 +315,32 @@ public class Player1 : MonoBehaviour {
 					if (score >= 500 && score < 1000) {
 						GetComponent<Rigidbody2D> ().velocity = Vector2.zero;
 						GetComponent<Rigidbody2D> ().AddForce (jumpForce1);
-						Social.ReportProgress ("YOUR_ACHIEVEMENT_TRAVEL_500_ID", 100.0, (bool success) => { });
+						Social.ReportProgress (AsteroidDodge.achievement_travel_500_metres, 100.0, (bool success) => { });
 					}
 					if (score >= 1000 && score < 2000) {
 						GetComponent<Rigidbody2D> ().velocity = Vector2.zero;
 						GetComponent<Rigidbody2D> ().AddForce (jumpForce2);
-						Social.ReportProgress ("YOUR_ACHIEVEMENT_TRAVEL_1000_ID", 100.0, (bool success) => { });
+						Social.ReportProgress (AsteroidDodge.achievement_travel_1000_metres, 100.0, (bool success) => { });
 					}
 					if (score >= 2000 && score < 3000) {
 						GetComponent<Rigidbody2D> ().velocity = Vector2.zero;
 						GetComponent<Rigidbody2D> ().AddForce (jumpForce3);
-						Social.ReportProgress ("YOUR_ACHIEVEMENT_TRAVEL_2000_ID", 100.0, (bool success) => { });
+						Social.ReportProgress (AsteroidDodge.achievement_travel_2000_metres, 100.0, (bool success) => { });
 					}
 					if (score >= 3000 && score < 4000) {
 						GetComponent<Rigidbody2D> ().velocity = Vector2.zero;
 						GetComponent<Rigidbody2D> ().AddForce (jumpForce3);
-						Social.ReportProgress ("YOUR_ACHIEVEMENT_TRAVEL_3000_ID", 100.0, (bool success) => { });
+						Social.ReportProgress (AsteroidDodge.achievement_travel_3000_meters, 100.0, (bool success) => { });
 					}
 					if (score >= 4000 && score < 5000) {
 						GetComponent<Rigidbody2D> ().velocity = Vector2.zero;
 						GetComponent<Rigidbody2D> ().AddForce (jumpForce4);
-						Social.ReportProgress ("YOUR_ACHIEVEMENT_TRAVEL_4000_ID", 100.0, (bool success) => { });
+						Social.ReportProgress (AsteroidDodge.achievement_travel_4000_meters, 100.0, (bool success) => { });
 					}
 					if (score >= 5000 && score < 6000) {
 						GetComponent<Rigidbody2D> ().velocity = Vector2.zero;
 						GetComponent<Rigidbody2D> ().AddForce (jumpForce5);
-						Social.ReportProgress ("YOUR_ACHIEVEMENT_TRAVEL_5000_ID", 100.0, (bool success) => { });
+						Social.ReportProgress (AsteroidDodge.achievement_travel_5000_meters, 100.0, (bool success) => { });
 					}
 					if (score >= 6000 && score < 7000) {
 						GetComponent<Rigidbody2D> ().velocity = Vector2.zero;
@@ -351,7 +351,7 @@ public class Player1 : MonoBehaviour {
 						GetComponent<Rigidbody2D> ().AddForce (jumpForce7);
 					}
 					if (score > 7500 && score < 8000) {
-						Social.ReportProgress ("YOUR_ACHIEVEMENT_TRAVEL_7500_ID", 100.0, (bool success) => { });
+						Social.ReportProgress (AsteroidDodge.achievement_travel_7500_meters, 100.0, (bool success) => { });
 					}
 					if (score >= 8000 && score < 9000) {
 						GetComponent<Rigidbody2D> ().velocity = Vector2.zero;
@@ -364,7 +364,7 @@ public class Player1 : MonoBehaviour {
 					if (score >= 10000) {
 						GetComponent<Rigidbody2D> ().velocity = Vector2.zero;
 						GetComponent<Rigidbody2D> ().AddForce (jumpForce10);
-						Social.ReportProgress ("YOUR_ACHIEVEMENT_TRAVEL_10000_ID", 100.0, (bool success) => { });
+						Social.ReportProgress (AsteroidDodge.achievement_travel_10000_meters, 100.0, (bool success) => { });
 					}
 				}
 			}

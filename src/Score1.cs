@@ -29,7 +29,7 @@ public class Score1 : MonoBehaviour
         PlayerPrefs.SetInt("totaldistance", totaldistance1);
         if (totaldistance1 > 1000000)
         {
-            Social.ReportProgress("YOUR_ACHIEVEMENT_TRAVEL_TOTAL_1000000_ID", 100.0, (bool success) => { });
+            Social.ReportProgress(AsteroidDodge.achievement_travel_a_total_of_1000000_meters, 100.0, (bool success) => { });
         }
         Debug.Log(totaldistance1);
         // The doubler is used once: Score is saved doubled and the flag is cleared.
@@ -45,7 +45,7 @@ public class Score1 : MonoBehaviour
         if (scoredisplay1 > hiscoredisplay1)
         {
             PlayerPrefs.SetInt("HiScore", scoredisplay1);
-            Social.ReportScore(PlayerPrefs.GetInt("HiScore"), "YOUR_LEADERBOARD_ID", (bool success) => { });
+            Social.ReportScore(PlayerPrefs.GetInt("HiScore"), AsteroidDodge.leaderboard_android_dodge_leaderboard, (bool success) => { });
         }
     }
 

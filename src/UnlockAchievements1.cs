@@ -11,7 +11,7 @@ public class UnlockAchievements1 : MonoBehaviour {
 	void Update () {
 		// Reports full progress every frame while CoinsBought is 1, not just once.
 		if (PlayerPrefs.GetInt ("CoinsBought") == 1) {
-			Social.ReportProgress ("YOUR_ACHIEVEMENT_MILLIONAIRE_ID", 100.0, (bool success) => {});
+			Social.ReportProgress (AsteroidDodge.achievement_millionaire, 100.0, (bool success) => {});
 		}
 
 	
