@@ -23,8 +23,8 @@ public class MakeObstacles1 : MonoBehaviour {
 	public GameObject coinpattern5;
 	public GameObject coinpattern6;
 	public GameObject player1;
-	int obstaclecount;
-	int makeobstacle;
+	int obstaclenumber;
+	int makeobstacletimer;
 	float lastobstaclesize = 100;
 	int destroyedrockettimer1;
 	public int headstartdistance1;
@@ -68,13 +68,13 @@ public class MakeObstacles1 : MonoBehaviour {
 			// Spacing is counted in frames, not seconds or distance, so the gap between patterns
 			// depends on frame rate. The starting value of 100 means the first spawn needs more
 			// than 100 running frames.
-			if (makeobstacle > lastobstaclesize) {
+			if (makeobstacletimer > lastobstaclesize) {
 				// The spawn clock keeps counting during the head start, so the first pattern
 				// appears as soon as the head start ends.
 				if (headstartcount1 > headstartdistance1) {
-					obstaclecount = Random.Range (0, 20);
+					obstaclenumber = Random.Range (0, 20);
 
-					if (obstaclecount == 0) {
+					if (obstaclenumber == 0) {
 						x = player1.transform.position.x;
 						// The y position is copied from the prefab so each pattern keeps its
 						// authored height. Only x follows the rocket, placing the pattern 20 to 24
@@ -82,129 +82,129 @@ public class MakeObstacles1 : MonoBehaviour {
 						Instantiate (asteroids, new Vector3 (x + 20, asteroids.transform.position.y, -14), transform.rotation);
 						// Resetting the clock here means the increment below leaves it at 1 after
 						// a spawn.
-						makeobstacle = 0;
+						makeobstacletimer = 0;
 						// This value sets how many frames must pass before the next spawn. Larger
 						// patterns get longer gaps so they don't overlap.
 						lastobstaclesize = 60;
 					}
-					if (obstaclecount == 1) {
+					if (obstaclenumber == 1) {
 						x = player1.transform.position.x;
 						Instantiate (sattalite, new Vector3 (x + 20, sattalite.transform.position.y, -14), transform.rotation);
-						makeobstacle = 0;
+						makeobstacletimer = 0;
 						lastobstaclesize = 60;
 					}
-					if (obstaclecount == 2) {
+					if (obstaclenumber == 2) {
 						x = player1.transform.position.x;
 						Instantiate (lazer1, new Vector3 (x + 20, lazer1.transform.position.y, -14), transform.rotation);
-						makeobstacle = 0;
+						makeobstacletimer = 0;
 						lastobstaclesize = 60;
 					}
-					if (obstaclecount == 3) {
+					if (obstaclenumber == 3) {
 						x = player1.transform.position.x;
 						Instantiate (lazer2, new Vector3 (x + 20, lazer2.transform.position.y, -14), transform.rotation);
-						makeobstacle = 0;
+						makeobstacletimer = 0;
 						lastobstaclesize = 60;
 					}
-					if (obstaclecount == 4) {
+					if (obstaclenumber == 4) {
 						x = player1.transform.position.x;
 						Instantiate (coinpattern1, new Vector3 (x + 20, coinpattern1.transform.position.y, -14), transform.rotation);
-						makeobstacle = 0;
+						makeobstacletimer = 0;
 						lastobstaclesize = 60;
 					}
-					if (obstaclecount == 5) {
+					if (obstaclenumber == 5) {
 						x = player1.transform.position.x;
 						Instantiate (asteroidgap1, new Vector3 (x + 20, asteroidgap1.transform.position.y, -14), transform.rotation);
-						makeobstacle = 0;
+						makeobstacletimer = 0;
 						lastobstaclesize = 60;
 					}
-					if (obstaclecount == 6) {
+					if (obstaclenumber == 6) {
 						x = player1.transform.position.x;
 						Instantiate (asteroidgap2, new Vector3 (x + 24, asteroidgap2.transform.position.y, -14), transform.rotation);
-						makeobstacle = 0;
+						makeobstacletimer = 0;
 						lastobstaclesize = 240;
 					}
-					if (obstaclecount == 7) {
+					if (obstaclenumber == 7) {
 						x = player1.transform.position.x;
 						Instantiate (asteroidcluster1, new Vector3 (x + 20, asteroidcluster1.transform.position.y, -14), transform.rotation);
-						makeobstacle = 0;
+						makeobstacletimer = 0;
 						lastobstaclesize = 100;
 					}
-					if (obstaclecount == 8) {
+					if (obstaclenumber == 8) {
 						x = player1.transform.position.x;
 						Instantiate (coinpattern2, new Vector3 (x + 22, coinpattern2.transform.position.y, -14), transform.rotation);
-						makeobstacle = 0;
+						makeobstacletimer = 0;
 						lastobstaclesize = 200;
 					}
-					if (obstaclecount == 9) {
+					if (obstaclenumber == 9) {
 						x = player1.transform.position.x;
 						Instantiate (asteroidgap3, new Vector3 (x + 22, asteroidgap3.transform.position.y, -14), transform.rotation);
-						makeobstacle = 0;
+						makeobstacletimer = 0;
 						lastobstaclesize = 200;
 					}
-					if (obstaclecount == 10) {
+					if (obstaclenumber == 10) {
 						x = player1.transform.position.x;
 						Instantiate (asteroidgap4, new Vector3 (x + 24, asteroidgap4.transform.position.y, -14), transform.rotation);
-						makeobstacle = 0;
+						makeobstacletimer = 0;
 						lastobstaclesize = 240;
 					}
-					if (obstaclecount == 11) {
+					if (obstaclenumber == 11) {
 						x = player1.transform.position.x;
 						Instantiate (asteroidgap5, new Vector3 (x + 22, asteroidgap5.transform.position.y, -14), transform.rotation);
-						makeobstacle = 0;
+						makeobstacletimer = 0;
 						lastobstaclesize = 200;
 					}
-					if (obstaclecount == 12) {
+					if (obstaclenumber == 12) {
 						x = player1.transform.position.x;
 						Instantiate (coinpattern3, new Vector3 (x + 20, coinpattern3.transform.position.y, -14), transform.rotation);
-						makeobstacle = 0;
+						makeobstacletimer = 0;
 						lastobstaclesize = 60;
 					}
-					if (obstaclecount == 13) {
+					if (obstaclenumber == 13) {
 						x = player1.transform.position.x;
 						Instantiate (coinpattern4, new Vector3 (x + 20, coinpattern4.transform.position.y, -14), transform.rotation);
-						makeobstacle = 0;
+						makeobstacletimer = 0;
 						lastobstaclesize = 100;
 					}
-					if (obstaclecount == 14) {
+					if (obstaclenumber == 14) {
 						x = player1.transform.position.x;
 						Instantiate (asteroidgap6, new Vector3 (x + 24, asteroidgap6.transform.position.y, -14), transform.rotation);
-						makeobstacle = 0;
+						makeobstacletimer = 0;
 						lastobstaclesize = 300;
 					}
-					if (obstaclecount == 15) {
+					if (obstaclenumber == 15) {
 						x = player1.transform.position.x;
 						Instantiate (coinpattern5, new Vector3 (x + 20, coinpattern5.transform.position.y, -14), transform.rotation);
-						makeobstacle = 0;
+						makeobstacletimer = 0;
 						lastobstaclesize = 200;
 					}
-					if (obstaclecount == 16) {
+					if (obstaclenumber == 16) {
 						x = player1.transform.position.x;
 						Instantiate (coinpattern6, new Vector3 (x + 20, coinpattern6.transform.position.y, -14), transform.rotation);
-						makeobstacle = 0;
+						makeobstacletimer = 0;
 						lastobstaclesize = 60;
 					}
-					if (obstaclecount == 17) {
+					if (obstaclenumber == 17) {
 						x = player1.transform.position.x;
 						Instantiate (lazer3, new Vector3 (x + 20, lazer3.transform.position.y, -14), transform.rotation);
-						makeobstacle = 0;
+						makeobstacletimer = 0;
 						lastobstaclesize = 60;
 					}
-					if (obstaclecount == 18) {
+					if (obstaclenumber == 18) {
 						x = player1.transform.position.x;
 						Instantiate (lazer4, new Vector3 (x + 20, lazer4.transform.position.y, -14), transform.rotation);
-						makeobstacle = 0;
+						makeobstacletimer = 0;
 						lastobstaclesize = 240;
 					}
-					if (obstaclecount == 19) {
+					if (obstaclenumber == 19) {
 						x = player1.transform.position.x;
 						Instantiate (asteroidgap7, new Vector3 (x + 20, asteroidgap7.transform.position.y, -14), transform.rotation);
-						makeobstacle = 0;
+						makeobstacletimer = 0;
 						lastobstaclesize = 200;
 					}
 				}
 			}
 
-			makeobstacle = makeobstacle + 1;
+			makeobstacletimer = makeobstacletimer + 1;
 		}
 		// This counter advances every frame, even while paused. Below the target, the extra step
 		// scales with the distance: 500 adds 2 per frame (about 250 frames), 1000 adds 3 (about
